@@ -20,8 +20,8 @@ public static class Input
     // Set by the host's part each frame.
     public static List<KeyCode> keys = new List<KeyCode>();
     public static List<Touch> touches = new List<Touch>();
-    public static int touchCount => Input.touches.Count;
-    public static bool GetKey(KeyCode key) => Input.keys.Contains(key);
+    public static int touchCount { get { return Input.touches.Count; } }
+    public static bool GetKey(KeyCode key) { return Input.keys.Contains(key); }
 }
 
 public class Transform

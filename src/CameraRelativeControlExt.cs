@@ -10,7 +10,6 @@ public class CameraRelativeControlExt : MonoBehaviour
     public Transform cameraPivot;
     public bool moving = false;
     public Vector2 rotationSpeed = new Vector2(180f, 220f);
-    public CameraRelativeControlExt() { }
     public void Start()
     {
         // Overrides the inspector and field defaults every run, so edits to rotationSpeed only

@@ -22,8 +22,7 @@ public class CameraRelativeControlExt : MonoBehaviour
         {
             return;
         }
-        int touchCount = Input.touchCount;
-        if (touchCount > 1)
+        if (Input.touchCount > 1)
         {
             return;
         }
